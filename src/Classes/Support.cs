@@ -1,0 +1,37 @@
+using System.IO;
+using System.Windows.Forms;
+using System.Xml.Serialization;
+
+
+namespace StringSimilarity.Classes
+{
+	public class Support
+	{
+		public static StringSimilaritySettings LoadSettingsFromFile(string settingsFile)
+		{
+			StringSimilaritySettings settings = new StringSimilaritySettings();
+			// Reads with this explicit root name, while saving uses the default root, which is the
+			// class name; both must match for files to round-trip.
+			XmlSerializer settingsSerializer = new XmlSerializer(
+				settings.GetType(),
+				new XmlRootAttribute(StringSimilaritySettings.XML_SETTINGS_ROOT_ATTRIBUTE));
+
+			FileStream settingsStream = new FileStream(settingsFile, FileMode.Open);
+			StringSimilaritySettings storedData = (StringSimilaritySettings)settingsSerializer.Deserialize(settingsStream);
+			settingsStream.Close();
+
+			return storedData;
+		}
+
+		public static void SaveStringSimilaritySettings(StringSimilaritySettings settings, string settingsFile)
+		{
+			XmlSerializer settingsSerializer = new XmlSerializer(settings.GetType());
+			// Creates the folder if needed; FileMode.Create then overwrites any existing file.
+			System.IO.Directory.CreateDirectory(new FileInfo(settingsFile).DirectoryName);
+			FileStream settingsStream = new FileStream(settingsFile, FileMode.Create);
+			settingsSerializer.Serialize(settingsStream, settings);
+			settingsStream.Flush();
+			settingsStream.Close();
+		}
+	}
+}
