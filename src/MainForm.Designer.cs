@@ -57,7 +57,6 @@ namespace StringSimilarity
             // splitHeight
             // 
             this.splitHeight.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.splitHeight.Location = new System.Drawing.Point(0, 0);
             this.splitHeight.Name = "splitHeight";
             this.splitHeight.Orientation = System.Windows.Forms.Orientation.Horizontal;
             // 
@@ -75,7 +74,6 @@ namespace StringSimilarity
             // splitTop
             // 
             this.splitTop.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.splitTop.Location = new System.Drawing.Point(0, 0);
             this.splitTop.Name = "splitTop";
             // 
             // splitTop.Panel1
@@ -92,10 +90,8 @@ namespace StringSimilarity
             // textFirst
             // 
             this.textFirst.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.textFirst.Location = new System.Drawing.Point(0, 0);
             this.textFirst.Multiline = true;
             this.textFirst.Name = "textFirst";
-            this.textFirst.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
             this.textFirst.Size = new System.Drawing.Size(290, 240);
             this.textFirst.TabIndex = 0;
             this.textFirst.TextChanged += new System.EventHandler(this.text_TextChanged);
@@ -103,10 +99,8 @@ namespace StringSimilarity
             // textSecond
             // 
             this.textSecond.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.textSecond.Location = new System.Drawing.Point(0, 0);
             this.textSecond.Multiline = true;
             this.textSecond.Name = "textSecond";
-            this.textSecond.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
             this.textSecond.Size = new System.Drawing.Size(290, 240);
             this.textSecond.TabIndex = 0;
             this.textSecond.TextChanged += new System.EventHandler(this.text_TextChanged);
@@ -114,7 +108,6 @@ namespace StringSimilarity
             // splitBottom
             // 
             this.splitBottom.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.splitBottom.Location = new System.Drawing.Point(0, 0);
             this.splitBottom.Name = "splitBottom";
             // 
             // splitBottom.Panel1
@@ -184,7 +177,6 @@ namespace StringSimilarity
             // textScore
             // 
             this.textScore.Dock = System.Windows.Forms.DockStyle.Top;
-            this.textScore.Location = new System.Drawing.Point(0, 0);
             this.textScore.Name = "textScore";
             this.textScore.ReadOnly = true;
             this.textScore.Size = new System.Drawing.Size(290, 20);
