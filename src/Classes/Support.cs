@@ -16,9 +16,11 @@ namespace StringSimilarity.Classes
 				settings.GetType(),
 				new XmlRootAttribute(StringSimilaritySettings.XML_SETTINGS_ROOT_ATTRIBUTE));
 
-			FileStream settingsStream = new FileStream(settingsFile, FileMode.Open);
-			StringSimilaritySettings storedData = (StringSimilaritySettings)settingsSerializer.Deserialize(settingsStream);
-			settingsStream.Close();
+			StringSimilaritySettings storedData;
+			using (FileStream settingsStream = new FileStream(settingsFile, FileMode.Open))
+			{
+				storedData = (StringSimilaritySettings)settingsSerializer.Deserialize(settingsStream);
+			}
 
 			return storedData;
 		}
