@@ -9,20 +9,16 @@ namespace StringSimilarity.Classes
 	{
 		public static StringSimilaritySettings LoadSettingsFromFile(string settingsFile)
 		{
-			StringSimilaritySettings settings = new StringSimilaritySettings();
 			// Reads with this explicit root name, while saving uses the default root, which is the
 			// class name; both must match for files to round-trip.
 			XmlSerializer settingsSerializer = new XmlSerializer(
-				settings.GetType(),
+				typeof(StringSimilaritySettings),
 				new XmlRootAttribute(StringSimilaritySettings.XML_SETTINGS_ROOT_ATTRIBUTE));
 
-			StringSimilaritySettings storedData;
 			using (FileStream settingsStream = new FileStream(settingsFile, FileMode.Open))
 			{
-				storedData = (StringSimilaritySettings)settingsSerializer.Deserialize(settingsStream);
+				return (StringSimilaritySettings)settingsSerializer.Deserialize(settingsStream);
 			}
-
-			return storedData;
 		}
 
 		public static void SaveStringSimilaritySettings(StringSimilaritySettings settings, string settingsFile)
