@@ -81,9 +81,7 @@ namespace StringSimilarity
             {
                 // A char becomes a one-character string here, so culture and case rules of the
                 // string comparer apply to single chars too.
-                var xs = x.ToString();
-                var ys = y.ToString();
-                return _stringComparer.Equals(xs, ys);
+                return _stringComparer.Equals(x.ToString(), y.ToString());
             }
         }
 
@@ -95,8 +93,7 @@ namespace StringSimilarity
             }
             else
             {
-                var cs = c.ToString();
-                return _stringComparer.GetHashCode(cs);
+                return _stringComparer.GetHashCode(c.ToString());
             }
         }
 
