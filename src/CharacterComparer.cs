@@ -138,7 +138,7 @@ namespace StringSimilarity
                     // Compare the character(s) on each
 
                     // NOTE: This approach counts certain combinations of characters wrong.
-                    // Briefly: checking "Ã©" against "é" will consider them unequal even though they look the same.
+                    // Briefly: checking "é" against "é" will consider them unequal even though they look the same.
                     //
                     // E.g.
                     // 00e9 - 'é'
